@@ -1,4 +1,3 @@
-using Sylania.Common;
 
 namespace MonoScript.Common
 {
