@@ -53,7 +53,7 @@ namespace Model
         }
 
         /// <summary>
-        /// Reads and releases the argument the same way as LogDebug, leaving nothing on the stack.
+        /// Logs the argument at error level with the script stack, the same way as LogDebug.
         /// </summary>
         public unsafe static StackObject* LogError(ILRuntime.Runtime.Intepreter.ILIntepreter __intp, StackObject* __esp, System.Collections.Generic.IList<object> __mStack, CLRMethod __method, bool isNewObj)
         {
@@ -67,6 +67,10 @@ namespace Model
             ptr_of_this_method = ILRuntime.Runtime.Intepreter.ILIntepreter.Minus(__esp, 1);
             object obj1 = ILRuntime.CLR.Utils.Extensions.CheckCLRTypes(typeof(object), ILRuntime.Runtime.Stack.StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
             __intp.Free(ptr_of_this_method);
+
+            string stackTrace = __domain.DebugService.GetStackTrace(__intp);
+
+            Log.Error(obj1 + "\n" + stackTrace);
 
             return ptr1;
         }

@@ -41,7 +41,7 @@ namespace ILRuntime.Runtime.Generated
         {
             // DeclaredOnly means inherited fields are not found here. A field moved into a base
             // class would make GetField return null.
-            BindingFlags flag = BindingFlags.Public | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+            BindingFlags flag = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
             FieldInfo field;
             Type[] args;
             Type type = typeof(MonoScript.Framework.Preload.FairyLoader);

@@ -20,7 +20,7 @@ namespace ILRuntime.Runtime.Generated
         static CLRRedirectionDelegate ctorRedirection;
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            BindingFlags flag = BindingFlags.Public | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+            BindingFlags flag = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
             MethodBase method;
             Type[] args;
             Type type = typeof(MonoScript.Framework.Preload.PackageLoader);

@@ -22,7 +22,7 @@ namespace ILRuntime.Runtime.Generated
         static CLRRedirectionDelegate getPkgNameRedirection;
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            BindingFlags flag = BindingFlags.Public | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+            BindingFlags flag = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
             MethodBase method;
             Type[] args;
             Type type = typeof(MonoScript.Framework.Preload.UILoader);

@@ -19,7 +19,7 @@ namespace ILRuntime.Runtime.Generated
         static CLRRedirectionDelegate getAssetRefRedirection;
         public static void Register(ILRuntime.Runtime.Enviorment.AppDomain app)
         {
-            BindingFlags flag = BindingFlags.Public | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+            BindingFlags flag = BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
             MethodBase method;
             Type[] args;
             Type type = typeof(MonoScript.Framework.UIPackage.UIAsset);

@@ -1,0 +1,27 @@
+using System;
+using System.Collections.Generic;
+using ILRuntime.CLR.Method;
+using ILRuntime.CLR.Utils;
+using ILRuntime.Runtime.Intepreter;
+using ILRuntime.Runtime.Stack;
+
+namespace ILRuntime.Runtime.Generated
+{
+    unsafe partial class System_IO_File_Binding
+    {
+        static StackObject* Exists_3(ILIntepreter __intp, StackObject* __esp, IList<object> __mStack, CLRMethod __method, bool isNewObj)
+        {
+            ILRuntime.Runtime.Enviorment.AppDomain __domain = __intp.AppDomain;
+            StackObject* ptr_of_this_method;
+            StackObject* __ret = ILIntepreter.Minus(__esp, 1);
+
+            ptr_of_this_method = ILIntepreter.Minus(__esp, 1);
+            System.String path = (System.String)typeof(System.String).CheckCLRTypes(StackObject.ToObject(ptr_of_this_method, __domain, __mStack));
+            __intp.Free(ptr_of_this_method);
+
+            var result_of_this_method = System.IO.File.Exists(path);
+
+            return ILIntepreter.PushObject(__ret, __mStack, result_of_this_method);
+        }
+    }
+}
