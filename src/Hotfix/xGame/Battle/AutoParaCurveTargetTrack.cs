@@ -23,7 +23,7 @@ namespace Hotfix.xGame.Battle
             // radius grows by the same amount.
             XMath.Vec3 target = XMath.Vec3.CloneXZ(targetPosition);
             target.x += ditherValue;
-            this._radius = radius + System.Math.Abs(ditherValue);
+            this._radius = radius + Math.Abs(ditherValue);
             XMath.Vec3 diff = target - this._position;
             double length = diff.magnitude;
             if (length > 0.0)
@@ -52,7 +52,7 @@ namespace Hotfix.xGame.Battle
                 end = true;
             }
             this._position = p04;
-            return end;
+            return !end;
         }
     }
 }

@@ -51,9 +51,9 @@ namespace Hotfix.xGame.Battle
             _speed = 1 / _delay;
             _x = 0;
 
-            _pivot = System.Math.PI * sinBase;
+            _pivot = Math.PI * sinBase;
 
-            _height = expHeight / System.Math.Sin(_pivot);
+            _height = expHeight / Math.Sin(_pivot);
 
             _onReach = onReach;
             _onApply = onApply;
@@ -96,7 +96,7 @@ namespace Hotfix.xGame.Battle
             else
             {
                 var position = Vec3.LerpXZ(_start, _point, _x);
-                position.y = System.Math.Sin(_x * _pivot) * _height;
+                position.y = Math.Sin(_x * _pivot) * _height;
 
                 _position = position;
             }

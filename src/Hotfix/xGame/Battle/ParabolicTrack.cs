@@ -361,14 +361,14 @@ namespace Hotfix.xGame.Battle
             _initVelocity.x = deltaPos.x / flyTime;
             _initVelocity.z = deltaPos.z / flyTime;
 
-            double h0 = _sourcePt.y;
+            double h0 = _curPostion.y;
             double h1 = targetPt.y;
             double t = (h1 - h0) / _gravity / flyTime + 0.5 * flyTime;      // (tend-t) = Vv/G   
             // A negative apex time means the apex would come before launch, so the shot starts
             // moving downward.
             if (t < 0)
             {
-                _initVelocity.y = System.Math.Abs(targetPt.y - _sourcePt.y) / flyTime - 0.5f * _gravity * flyTime;
+                _initVelocity.y = Math.Abs(targetPt.y - _curPostion.y) / flyTime - 0.5f * _gravity * flyTime;
                 _initVelocity.y = -Math.Abs(_initVelocity.y);
             }else
             {
@@ -394,8 +394,8 @@ namespace Hotfix.xGame.Battle
 
             double h0 = peakY - _sourcePt.y;
             double h1 = peakY - targetPt.y;
-            double Tv0 = System.Math.Sqrt(h0 * 2 / _gravity);
-            double Tv1 = System.Math.Sqrt(h1 * 2/ _gravity);
+            double Tv0 = Math.Sqrt(h0 * 2 / _gravity);
+            double Tv1 = Math.Sqrt(h1 * 2/ _gravity);
 
             _flyTime = Tv0 + Tv1;
             Vec3 Vs = targetPt - _sourcePt;
@@ -428,7 +428,7 @@ namespace Hotfix.xGame.Battle
             double h1 = peakY - targetPt.y;
             // h = 0.5 * G * Tv^2
             // Ratio = Tv0 / Tv1 = sqrt( h0 / h1 )
-            double Ratio = System.Math.Sqrt(h0 / h1);
+            double Ratio = Math.Sqrt(h0 / h1);
 
             // flyTime = Tv0 + Tv1 
             // Ratio = Tv0 / Tv1        

@@ -31,7 +31,7 @@ namespace Hotfix.xGame.Battle
 
             _targetPosition.x += offsetX;
             _speedHori = speed;
-            _radius = radius + System.Math.Abs(offsetX);
+            _radius = radius + Math.Abs(offsetX);
 
             var needMovePosition = _targetPosition - _position;
             var distance = needMovePosition.magnitude;

@@ -59,7 +59,7 @@ namespace Hotfix.xGame.Battle
                 double distanceMoveVert = _speedVert * dt;
                 _speedVert += _gravity * dt;
 
-                newposition.y = System.Math.Max(this._position.y + distanceMoveVert, 0);
+                newposition.y = Math.Max(this._position.y + distanceMoveVert, 0);
             }
 
             if (_battleAreaConstraint)

@@ -41,7 +41,7 @@ namespace Hotfix.xGame.Battle
             // A lifetime of zero or below means no time limit.
             if(_lifetime > 0){
                 _lifetime -= dt;
-                if(_lifetime < 0){
+                if(_lifetime <= 0){
                     return false;
                 }
             }

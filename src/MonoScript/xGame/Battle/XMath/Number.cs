@@ -67,9 +67,8 @@ namespace MonoScript.xGame.Battle.XMath
         /// </returns>
         public static int Sign(double v)
         {
-            // Values within kEpsilon of zero report 0 even when slightly negative or positive; for
-            // example 0.000001 gives 1 from the first test, but -0.000001 gives 0.
-            return v > 0 ? 1 : (IsZero(v) ? 0 : -1);
+            // Values within kEpsilon of zero report 0, whether slightly negative or positive.
+            return IsZero(v) ? 0 : (v > 0 ? 1 : -1);
         }
 
         /// <summary>

@@ -199,12 +199,11 @@ namespace MonoScript.xGame.Battle.XMath
         }
 
         /// <summary>
-        /// This gives the same result as v / b, the vector divided by the number, not the number
-        /// divided by each component.
+        /// The number divided by each component.
         /// </summary>
         public static Vec2 operator /(double b, Vec2 a)
         {
-            return new Vec2(a.x / b, a.y / b);
+            return new Vec2(b / a.x, b / a.y);
         }
 
         public static readonly Vec2 right = new Vec2(1.0, 0.0);
