@@ -33,9 +33,7 @@ namespace MonoScript.ChatNetwork
             if (isEncrypt)
                 return (byte)(bs | (FIRST_BYTE_MASK_ENCRYPT));
 
-            // When encryption is off, bs is discarded and the result is FIRST_BYTE_MASK_ENCRYPT &
-            // MASK rather than bs with a bit cleared.
-            return (byte)(FIRST_BYTE_MASK_ENCRYPT & MASK);
+            return (byte)(bs & (FIRST_BYTE_MASK_ENCRYPT ^ MASK));
         }
 
         public static bool decodeCompress(sbyte version)
