@@ -140,9 +140,8 @@ namespace Sylania
             StringBuilder sb = new StringBuilder(bytes.Length * 2);
             for (int i = 0; i < bytes.Length; i++)
             {
-                // With "{0:x}" and no width, bytes below 0x10 print as one digit. Both 0x01 0x23
-                // and 0x12 0x03 give "123", so the text cannot be split back into bytes.
-                sb.AppendFormat("{0:x}", bytes[i]);
+                // Two digits per byte, so the text can be split back into bytes.
+                sb.AppendFormat("{0:x2}", bytes[i]);
             }
             return sb.ToString();
         }
@@ -303,9 +302,9 @@ namespace Sylania
                 }
                 return defVal;
             }
-            // Components are bytes from 0 to 255 and fall back to 0. A missing alpha becomes byte
-            // 1, which is almost fully transparent, not opaque 255.
-            return new Color32(Parse(vals[0], (byte)0), Parse(vals[1], (byte)0), Parse(vals[2], (byte)0), vals.Length > 3 ? Parse(vals[3], (byte)1) : (byte)1);
+            // Components are bytes from 0 to 255 and fall back to 0. A missing or unreadable alpha
+            // becomes opaque 255, as in the Color overload.
+            return new Color32(Parse(vals[0], (byte)0), Parse(vals[1], (byte)0), Parse(vals[2], (byte)0), vals.Length > 3 ? Parse(vals[3], (byte)255) : (byte)255);
         }
 
         [IDTag(4)]

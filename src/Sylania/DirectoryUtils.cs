@@ -5,12 +5,12 @@ namespace Sylania
     public static class DirectoryUtils
     {
         /// <summary>
-        /// Only '/' counts as a separator. A path with no slash returns the whole name unchanged.
+        /// Only '/' counts as a separator. A path with no slash has no folder and returns "".
         /// </summary>
         public static string GetFileDirectory(string filename)
         {
             int index = filename.LastIndexOf('/');
-            return index < 0 ? filename : filename.Substring(0, index);
+            return index < 0 ? string.Empty : filename.Substring(0, index);
         }
 
         /// <summary>

@@ -210,8 +210,9 @@ namespace Sylania
         {
             var child = new GameObject(name).transform;
             // The RectTransform is added before AttachTo, so the Reset inside AttachTo sees it and
-            // stretches the child over its parent.
-            child.AddComponent<RectTransform>();
+            // stretches the child over its parent. It replaces the plain Transform, so child is
+            // pointed at it.
+            child = child.AddComponent<RectTransform>();
             child.AttachTo(self.transform);
             return child;
         }
@@ -422,12 +423,15 @@ namespace Sylania
         public static bool SetActiveEx(this GameObject gameObject, bool bActive, bool bParticleSystems)
         {
             if (!gameObject) return false;
+            // When hiding, the particle systems are collected before SetActive(false), as
+            // GetComponentsInChildren skips inactive objects.
+            var pss = bParticleSystems && !bActive ? gameObject.GetComponentsInChildren<ParticleSystem>() : null;
             // The object is activated before Play, so the particle systems are in an active
             // hierarchy when they start.
             gameObject.SetActive(bActive);
             if (bParticleSystems)
             {
-                var pss = gameObject.GetComponentsInChildren<ParticleSystem>();
+                if (pss == null) pss = gameObject.GetComponentsInChildren<ParticleSystem>();
                 var len = pss.Length;
                 if (bActive)
                 {

@@ -198,10 +198,15 @@ namespace MonoScript.xGame.Trie
                     j = start;
                 }
 
-                // When j runs past the end while still on a prefix, the loop ends without retrying
-                // from later starts; a word starting inside that unfinished prefix near the end of
-                // the text is then not found.
-                if (start >= words.Length || j >= words.Length) break;
+                // When j runs past the end while still on a prefix, the scan retries from the next
+                // start, so a word inside that unfinished prefix is still found.
+                if (j >= words.Length)
+                {
+                    ++start;
+                    j = start;
+                }
+
+                if (start >= words.Length) break;
             }
 
             return list;
