@@ -120,10 +120,11 @@ namespace MonoScript.Framework.Preload
 
 		public override bool checkCircularError(List<UILoader> loaders, ref string debugInfo)
 		{
-			// A loader reached twice along one path is reported as circular; its own sub-loaders
-			// are not walked.
+			// A loader that comes back along the current path closes a circle; the path of package
+			// names goes into debugInfo.
 			if (loaders.Contains(this))
 			{
+				debugInfo = string.Join(" -> ", loaders.ConvertAll(l => l.pkgName)) + " -> " + _pkgName;
 				return true;
 			}
 
@@ -132,6 +133,11 @@ namespace MonoScript.Framework.Preload
 			int nLength = _lstLoads.Count;
 
 			bool hasError = false;
+			for (int i = 0; i < nLength && !hasError; ++i)
+			{
+				hasError = _lstLoads[i].checkCircularError(loaders, ref debugInfo);
+			}
+			loaders.Remove(this);
 
             return hasError;
 		}
