@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace Model
 {
     /// <summary>
-    /// Keeps disposed objects by type until Fetch hands one out again.
+    /// Keeps disposed objects by type.
     /// </summary>
     public sealed class ObjectPool
     {
@@ -24,22 +24,6 @@ namespace Model
                 }
                 queue.Enqueue(obj);
             }
-        }
-
-        /// <summary>
-        /// A recycled T, or a new one when none is kept.
-        /// </summary>
-        public T Fetch<T>() where T : Disposer, new()
-        {
-            lock (this.dictionary)
-            {
-                Queue<Disposer> queue;
-                if (this.dictionary.TryGetValue(typeof(T), out queue) && queue.Count > 0)
-                {
-                    return (T)queue.Dequeue();
-                }
-            }
-            return new T();
         }
     }
 }

@@ -104,7 +104,8 @@ namespace Game.Tests
             tank.Id = 5;
             tank.Dispose();
             Assert.Equal(0, tank.Id);
-            Assert.Same(tank, ObjectPool.Instance.Fetch<Tank>());
+            var kept = (System.Collections.IDictionary)typeof(ObjectPool).GetField("dictionary", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ObjectPool.Instance);
+            Assert.Contains(tank, (System.Collections.Generic.IEnumerable<Disposer>)kept[typeof(Tank)]);
             Assert.Throws<InvalidCastException>(() => TankEvent.registered.Set("not a tank"));
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Net.Sockets;
 using System.Threading;
@@ -9,7 +10,7 @@ namespace Sylania.Net
 {
 	/// <summary>
 	/// One TCP connection. A background thread feeds the received bytes to the packetizer that the
-	/// subclass creates; every finished packet reaches onPacket on the main thread and is released
+	/// subclass creates; every finished packet reaches onPacket in Update, on the main thread, and is released
 	/// when onPacket returns.
 	/// </summary>
 	public abstract class TcpSessionManager : MonoBehaviour
@@ -21,6 +22,7 @@ namespace Sylania.Net
 		TcpClient _client;
 		NetworkStream _stream;
 		readonly object _sendLock = new object();
+		readonly Queue<ByteBuffer> _received = new Queue<ByteBuffer>();
 
 		protected void Awake()
 		{
@@ -104,8 +106,25 @@ namespace Sylania.Net
 
 		internal void onPacketReceived(ByteBuffer packet)
 		{
-			EngineLoop.RunOnMainThread(() =>
+			lock (_received)
 			{
+				_received.Enqueue(packet);
+			}
+		}
+
+		protected void Update()
+		{
+			while (true)
+			{
+				ByteBuffer packet;
+				lock (_received)
+				{
+					if (_received.Count == 0)
+					{
+						return;
+					}
+					packet = _received.Dequeue();
+				}
 				try
 				{
 					if (onPacket != null)
@@ -117,7 +136,7 @@ namespace Sylania.Net
 				{
 					packet.Release();
 				}
-			});
+			}
 		}
 
 		protected void OnDestroy()
