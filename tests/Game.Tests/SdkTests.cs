@@ -142,6 +142,17 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void LogErrorEvent_ReachesTheErrorLog()
+        {
+            string logged = null;
+            Application.LogCallback onLog = (condition, stackTrace, type) => { if (type == LogType.Error) logged = condition; };
+            Application.logMessageReceived += onLog;
+            RensaVoSDK.logErrorEvent("load {0} failed: {1}", "bank", 3);
+            Application.logMessageReceived -= onLog;
+            Assert.Contains("load bank failed: 3", logged);
+        }
+
+        [Fact]
         public void CopyClipboard_CopyThenRead()
         {
             CopyClipboard.copyTextToClipboard("copied text");
