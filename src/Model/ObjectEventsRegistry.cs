@@ -12,20 +12,16 @@ namespace Model
     public sealed class ObjectEvents
     {
         private static ObjectEvents instance;
-        private static readonly object instanceLock = new object();
 
         public static ObjectEvents Instance
         {
             get
             {
-                lock (instanceLock)
+                if (instance == null)
                 {
-                    if (instance == null)
-                    {
-                        instance = new ObjectEvents();
-                    }
-                    return instance;
+                    instance = new ObjectEvents();
                 }
+                return instance;
             }
         }
 
@@ -54,22 +50,16 @@ namespace Model
                     continue;
                 }
                 IObjectEvent objectEvent = (IObjectEvent)Activator.CreateInstance(type);
-                lock (this.disposerEvents)
-                {
-                    this.disposerEvents[objectEvent.Type()] = objectEvent;
-                }
+                this.disposerEvents[objectEvent.Type()] = objectEvent;
             }
         }
 
         public void Add(Disposer disposer)
         {
             IObjectEvent objectEvent;
-            lock (this.disposerEvents)
+            if (!this.disposerEvents.TryGetValue(disposer.GetType(), out objectEvent))
             {
-                if (!this.disposerEvents.TryGetValue(disposer.GetType(), out objectEvent))
-                {
-                    return;
-                }
+                return;
             }
             objectEvent.Set(disposer);
         }

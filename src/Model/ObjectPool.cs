@@ -14,16 +14,13 @@ namespace Model
 
         public void Recycle(Disposer obj)
         {
-            lock (this.dictionary)
+            Queue<Disposer> queue;
+            if (!this.dictionary.TryGetValue(obj.GetType(), out queue))
             {
-                Queue<Disposer> queue;
-                if (!this.dictionary.TryGetValue(obj.GetType(), out queue))
-                {
-                    queue = new Queue<Disposer>();
-                    this.dictionary.Add(obj.GetType(), queue);
-                }
-                queue.Enqueue(obj);
+                queue = new Queue<Disposer>();
+                this.dictionary.Add(obj.GetType(), queue);
             }
+            queue.Enqueue(obj);
         }
     }
 }

@@ -15,16 +15,13 @@ namespace Sylania
         /// </summary>
         public static int AddSharedObject(object obj)
         {
-            lock (_sharedObjects)
+            int index = _sharedObjects.IndexOf(obj);
+            if (index < 0)
             {
-                int index = _sharedObjects.IndexOf(obj);
-                if (index < 0)
-                {
-                    index = _sharedObjects.Count;
-                    _sharedObjects.Add(obj);
-                }
-                return index;
+                index = _sharedObjects.Count;
+                _sharedObjects.Add(obj);
             }
+            return index;
         }
 
         /// <summary>
@@ -32,10 +29,7 @@ namespace Sylania
         /// </summary>
         public static T GetSharedObject<T>(int index) where T : class
         {
-            lock (_sharedObjects)
-            {
-                return index >= 0 && index < _sharedObjects.Count ? _sharedObjects[index] as T : null;
-            }
+            return index >= 0 && index < _sharedObjects.Count ? _sharedObjects[index] as T : null;
         }
     }
 }

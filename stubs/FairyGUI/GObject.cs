@@ -118,11 +118,8 @@ namespace FairyGUI
 
     public class GGraph : GObject
     {
-        public DisplayObject nativeObject { get; private set; }
-
         public void SetNativeObject(DisplayObject obj)
         {
-            nativeObject = obj;
         }
     }
 

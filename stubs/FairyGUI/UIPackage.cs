@@ -5,7 +5,7 @@
 // <package id="..." name="..."> holds <dependency id="..." name="..."/> (a package this one needs, by its
 // id and registered name), <atlas id="..." file="atlas0.png"/> (a texture; its PackageItem.file becomes
 // "<path>_atlas0.png", the exact path the package was added under plus "_" and the file, e.g.
-// "Assets/data/ui/uitest_atlas0.png"), <image id="..." name="..." atlas="<atlas id>"/> (an image drawn from
+// "innerui/loadingInnerUI_atlas0.png"), <image id="..." name="..." atlas="<atlas id>"/> (an image drawn from
 // that atlas; GetItemURL gives "ui://<package id><image id>") and <component id="..." name="..."> items.
 // A component's child elements are its children, each with a name: <component> (may hold children
 // itself), <button> (likewise), <progress>, <text>, <graph>, <image src="<image name>"/> and

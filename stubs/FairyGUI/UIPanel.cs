@@ -70,11 +70,8 @@ namespace FairyGUI
 
     public class GoWrapper : DisplayObject
     {
-        public GameObject wrapTarget { get; private set; }
-
         public GoWrapper(GameObject go)
         {
-            wrapTarget = go;
         }
     }
 

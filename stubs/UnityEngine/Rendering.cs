@@ -43,8 +43,7 @@ namespace UnityEngine
 
         public int depth { get; set; }
         public RenderTextureFormat format { get; set; }
-        public bool restoreExpected { get; private set; }
-        public void MarkRestoreExpected() { restoreExpected = true; }
+        public void MarkRestoreExpected() { }
 
         public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format)
         {

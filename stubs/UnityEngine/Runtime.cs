@@ -105,7 +105,6 @@ namespace UnityEngine
         private static readonly JsonSerializerOptions s_options = new JsonSerializerOptions { IncludeFields = true };
 
         public static T FromJson<T>(string json) { return JsonSerializer.Deserialize<T>(json, s_options); }
-        public static string ToJson(object obj) { return JsonSerializer.Serialize(obj, obj.GetType(), s_options); }
     }
 
     public interface ISerializationCallbackReceiver

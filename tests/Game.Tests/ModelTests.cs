@@ -118,7 +118,6 @@ namespace Game.Tests
             Assert.Equal(7, data.intParams.getParam("hp"));
             Assert.Equal(0, data.intParams.getParam("mp"));
             Assert.Null(data.strParams.getParam("hp"));
-            Assert.Same(data.floatParams, data.floatParams);
         }
     }
 }

@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.IO;
-using System.Runtime.CompilerServices;
 using Model;
 using MonoScript.Framework.Preload;
 using MonoScript.Framework.UIPackage;
@@ -26,17 +24,8 @@ namespace Game.Tests
             UILoaderMgr.Instance.removeAll();
             foreach (var name in new[] { "uitest", "uitestdep", "uicircleA", "uicircleB" })
                 if (FairyGUI.UIPackage.GetByName(name) != null) FairyGUI.UIPackage.RemovePackage(name);
-            UnityFS.ResourceManager.rootPath = SrcDir();
+            UnityFS.ResourceManager.rootPath = AppContext.BaseDirectory;
             ActionHelper.s_cb = (name, ext, type) => UnityFS.ResourceManager.LoadAsset(name + ext, type).GetObject();
-        }
-
-        // The folder holding Game.sln, above the build output or (with --artifacts-path elsewhere) above this file.
-        static string SrcDir([CallerFilePath] string self = "")
-        {
-            foreach (string start in new[] { AppContext.BaseDirectory, self })
-                for (string dir = start; dir != null; dir = Path.GetDirectoryName(dir))
-                    if (File.Exists(Path.Combine(dir, "Game.sln"))) return Path.Combine(dir, "src");
-            return null;
         }
 
         // Built the way the hot-fix side builds a root loader.

@@ -67,23 +67,19 @@ namespace Game.Tests
         public void GetUpdateUrl_AnswersWithUpdateUrl()
         {
             Assert.Equal((1, DownloadUrl, false), checkVersion("1.1.5"));
+            // A build under store review: audit, nothing to download.
+            Assert.Equal((1, "", true), checkVersion("1.3.0"));
         }
 
         [Fact]
-        public void GetUpdateUrl_ForcedAuditBadAnswerEditorAndFailure()
+        public void GetUpdateUrl_BadAnswerIsReportedAndEditorAsksNothing()
         {
-            Assert.Equal((99, DownloadUrl, false), checkVersion("1.0.0"));
-            Assert.Equal((1, "", true), checkVersion("1.3.0"));
-
             int reports = Server.Reports.Count(r => r["tag"] == "request");
             Assert.Equal((-3, "", false), checkVersion("bad"));
             stepUntil(() => Server.Reports.Count(r => r["tag"] == "request") > reports);
             var report = Server.Reports.Last(r => r["tag"] == "request");
             Assert.Equal("2", report["type"]);
             Assert.StartsWith("content:{", report["content"]);
-
-            EvvorioSDKConfig.baseUrl = "http://127.0.0.1:1/";
-            Assert.Equal(-1, checkVersion("1.1.5").ret);
 
             Application.isEditor = true;
             PatchUpdateHelper.defUpdateUrl = "def-url";

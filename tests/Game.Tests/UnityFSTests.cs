@@ -31,7 +31,7 @@ namespace Game.Tests
             EngineLoop.Reset();
             ResourceManager.rootPath = DialogTests.SrcDir();
             ResourceManager.SetListener(null);
-            File.Copy(Path.Combine(DialogTests.SrcDir(), "Assets/data/ui/uitest_atlas0.png"), Atlas);
+            File.Copy(Path.Combine(AppContext.BaseDirectory, "Assets/data/ui/uitest_atlas0.png"), Atlas);
         }
 
         public void Dispose()
