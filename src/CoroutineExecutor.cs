@@ -157,8 +157,10 @@ public class CoroutineExecutor : MonoBehaviour
                 yield return _pendingCoroutine.Current;
             }
         }
-        // Cleared so the next enqueue starts a fresh driver.
+        // Cleared so the next enqueue starts a fresh driver, and a stop of the finished routine
+        // is not taken for a stop of the driver.
         _procQueueRunning = null;
+        _pendingCoroutine = null;
     }
 
     /// <summary>

@@ -52,7 +52,9 @@ public class ILScriptSystem {
     public IStaticMethod getStaticMethod(string strClass, string method, int paramsCount = 0) {
         if(null != HotfixAssembly) {
             Type t = HotfixAssembly.GetType(strClass);
-            return new MonoStaticMethod(t, method);
+            if(null != t) {
+                return new MonoStaticMethod(t, method);
+            }
         }
 
         return null;

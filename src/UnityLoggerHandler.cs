@@ -7,6 +7,7 @@ using System;
 public class UnityLoggerHandler : ILogHandler {
 
     static UnityLoggerHandler _inst = null;
+    static ILogHandler _prevHandler = null;
 
     public static void enable(bool bEnable)
     {
@@ -14,11 +15,16 @@ public class UnityLoggerHandler : ILogHandler {
         {
             _inst = new UnityLoggerHandler();
         }
-        // Only false installs the silent handler; true changes nothing.
-        if (!bEnable)
+        // False keeps the handler it replaces and installs the silent one; true puts that one back.
+        if (Debug.unityLogger.logHandler != _inst)
         {
-            Debug.unityLogger.logHandler = bEnable?null:_inst;
-        }  
+            if (bEnable)
+            {
+                return;
+            }
+            _prevHandler = Debug.unityLogger.logHandler;
+        }
+        Debug.unityLogger.logHandler = bEnable?_prevHandler:_inst;
     }
 
     public void LogException(Exception exception, UnityEngine.Object context) {

@@ -30,6 +30,8 @@ namespace MonoScript
 
 		private static Material _material = null;
 
+		private bool _counted = false;
+
 
 		void Awake()
 		{
@@ -51,6 +53,7 @@ namespace MonoScript
 			else
 			{
 				++_ref;
+				_counted = true;
 				if (_material == null)
 				{
 					_material = new Material(shader);
@@ -61,8 +64,13 @@ namespace MonoScript
 
 		void OnDisable()
 		{
-			// Only instances that passed the support check incremented the count, so the material
-			// is released when the final enabled one goes away.
+			// Only an instance that counted itself in OnEnable counts itself out, so the material
+			// is released when the final counted one goes away.
+			if (!_counted)
+			{
+				return;
+			}
+			_counted = false;
 			if (--_ref == 0 && _material != null)
 			{
 				DestroyImmediate(_material);

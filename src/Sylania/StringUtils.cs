@@ -21,12 +21,16 @@ namespace Sylania
 
 		static string[] _digits = new string[DigitsStrMax];
 
+		static Encoding _gb2312;
+
 		static StringUtils()
 		{
 			for (int index = 0; index < DigitsStrMax; index++)
 			{
 				_digits[index] = index.ToString();
 			}
+			Encoding.RegisterProvider(CodePagesEncodingProvider.Instance);
+			_gb2312 = Encoding.GetEncoding("GB2312");
 		}
 
 		/// <summary>
@@ -59,9 +63,8 @@ namespace Sylania
 
 		private static string _GetCharSpell(string cnChar)
 		{
-			// The bytes depend on Encoding.Default of the running platform, so results can differ
-			// between platforms.
-			byte[] arrCN = System.Text.Encoding.Default.GetBytes(cnChar);
+			// The table below is laid out in GB2312 codes, so the character is read as GB2312.
+			byte[] arrCN = _gb2312.GetBytes(cnChar);
 			if (arrCN.Length > 1)
 			{
 				int area = (short)arrCN[0];

@@ -385,6 +385,15 @@ namespace Sylania
                 var img = gameObject.GetComponent<Image>();
                 if (img != null)
                 {
+                    // The sprite is set and callback runs when the load completes.
+                    ResourceManager.LoadAsset(assetPath, typeof(Sprite)).completed += (asset) =>
+                    {
+                        if (img)
+                        {
+                            img.sprite = asset.GetObject() as Sprite;
+                        }
+                        callback?.Invoke();
+                    };
                     return true;
                 }
             }
@@ -398,15 +407,7 @@ namespace Sylania
 
         public static bool SetSprite(this GameObject gameObject, string assetPath)
         {
-            if (assetPath != null)
-            {
-                var img = gameObject.GetComponent<Image>();
-                if (img != null)
-                {
-                    return true;
-                }
-            }
-            return false;
+            return gameObject.SetSprite(assetPath, null);
         }
 
         public static bool SetSprite(this Component component, string assetPath)

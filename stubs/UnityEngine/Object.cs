@@ -290,7 +290,7 @@ namespace UnityEngine
             return co;
         }
 
-        public void StopCoroutine(IEnumerator routine) { EngineLoop.StopCoroutines(this, routine); }
+        public void StopCoroutine(IEnumerator routine) { if (routine != null) EngineLoop.StopCoroutines(this, routine); }
         public void StopCoroutine(Coroutine routine) { if (routine != null) routine.Stop(); }
     }
 

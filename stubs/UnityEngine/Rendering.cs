@@ -34,6 +34,13 @@ namespace UnityEngine
         private static int BigEndian(byte[] b, int i) { return b[i] << 24 | b[i + 1] << 16 | b[i + 2] << 8 | b[i + 3]; }
     }
 
+    public class Sprite : Object
+    {
+        public Sprite(Texture2D texture) { this.texture = texture; }
+
+        public Texture2D texture { get; }
+    }
+
     public class RenderTexture : Texture
     {
         /// <summary>GetTemporary textures not yet released (stand-in only).</summary>

@@ -34,6 +34,7 @@ namespace UnityEngine.UI
 
     public class Image : Graphic
     {
+        public Sprite sprite { get; set; }
     }
 
     public class Slider : MonoBehaviour

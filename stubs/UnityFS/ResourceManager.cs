@@ -151,7 +151,8 @@ namespace UnityFS
             return asset;
         }
 
-        // Image files (or a Texture type) become a Texture2D, all others a TextAsset.
+        // A Sprite type gives a Sprite over the image's Texture2D; image files (or a Texture type) become a
+        // Texture2D, all others a TextAsset.
         internal static UnityEngine.Object Read(string assetPath, Type type)
         {
             string file = Path.IsPathRooted(assetPath) ? assetPath : Path.Combine(rootPath, assetPath);
@@ -160,7 +161,9 @@ namespace UnityFS
             byte[] bytes = File.ReadAllBytes(file);
             string ext = Path.GetExtension(file).ToLowerInvariant();
             UnityEngine.Object obj;
-            if (type != null ? typeof(Texture).IsAssignableFrom(type) : ext == ".png" || ext == ".jpg")
+            if (type == typeof(Sprite))
+                obj = new Sprite(Texture2D.FromImage(bytes, null));
+            else if (type != null ? typeof(Texture).IsAssignableFrom(type) : ext == ".png" || ext == ".jpg")
                 obj = Texture2D.FromImage(bytes, null);
             else
                 obj = new TextAsset(bytes);

@@ -44,8 +44,10 @@ namespace Game.Tests
             server.Start();
             try
             {
-                var session = new GameObject("chat").AddComponent<ChatSessionManager>();
+                var session = new GameObject("chat").AddComponent<ProbeSession>();
                 var got = received(session);
+                // A frame cut off by a connection before stays with that connection.
+                session.feed(new byte[] { 1, 0x51, 3 }, 0, 3);
                 session.Connect("127.0.0.1", server.Port);
                 session.Send(3, new byte[] { 10, 20, 30 }, sessionId);
                 for (int i = 0; i < 300 && got.Count == 0; i++) { Thread.Sleep(10); EngineLoop.Frame(0.01f); }

@@ -44,6 +44,7 @@ namespace Game.Tests
             Assert.Equal(false, update.Run(1.0));
             Assert.Equal(2, fired);
             Assert.Null(sys.createObject("Hotfix.NoSuchClass"));
+            Assert.Null(sys.getStaticMethod("Hotfix.NoSuchClass", "run"));
         }
 
         [Fact]

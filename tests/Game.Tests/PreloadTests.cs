@@ -157,7 +157,7 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void PrintDebugInfoReportsPackagesThatDependOnEachOther()
+        public void ManagerPrintDebugInfoReportsPackagesThatDependOnEachOther()
         {
             var circle = NewLoader("uicircleA");
             var plain = NewLoader("uitest");
@@ -165,8 +165,10 @@ namespace Game.Tests
             circle.preLoadFile(() => done++);
             plain.preLoadFile(() => done++);
             RunUntil(() => done == 2);
-            Assert.Empty(Warnings(plain.printDebugInfo));
-            Assert.Contains("uicircleA -> uicircleB -> uicircleA", Warnings(circle.printDebugInfo));
+            var warnings = Warnings(UILoaderMgr.Instance.printDebugInfo);
+            Assert.Contains("uicircleA -> uicircleB -> uicircleA", warnings);
+            Assert.Contains("uicircleB -> uicircleA -> uicircleB", warnings);
+            Assert.DoesNotContain(warnings, w => w.Contains("uitest"));
         }
     }
 }

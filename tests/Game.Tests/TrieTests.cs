@@ -40,5 +40,23 @@ namespace Game.Tests
             Assert.Equal("S***", inst.filterWords("Shit"));
             Assert.Equal("******", inst.filterWords("shitty"));
         }
+
+        [Fact]
+        public void UnInitDropsTheFilterAndInitAgainFiltersOnlyWhenBuilt()
+        {
+            var inst = ready(new TrieInst(), "bad");
+            inst.unInit();
+            Assert.Equal("bad", inst.filterWords("bad"));
+            ready(inst, "bad");
+            lock (inst)
+            {
+                // The new tree's words are added, but while this lock is held it is not marked built.
+                inst.init("evil");
+                Thread.Sleep(50);
+                Assert.Equal("bad evil", inst.filterWords("bad evil"));
+            }
+            ready(inst, "evil");
+            Assert.Equal("bad ****", inst.filterWords("bad evil"));
+        }
     }
 }

@@ -92,9 +92,10 @@ namespace Game.Tests
             var trace = new List<string>();
             var running = Steps(trace, "a", 5);
             var queued = Steps(trace, "b", 1);
+            var last = Steps(trace, "c", 1);
             CoroutineExecutor.DoStartCoroutineQueue(running);
             CoroutineExecutor.DoStartCoroutineQueue(queued);
-            CoroutineExecutor.DoStartCoroutineQueue(Steps(trace, "c", 1));
+            CoroutineExecutor.DoStartCoroutineQueue(last);
             CoroutineExecutor.DoStopCoroutine(queued);
             EngineLoop.Frame(0.1f);
             CoroutineExecutor.DoStopCoroutine(running);
@@ -106,6 +107,12 @@ namespace Game.Tests
             CoroutineExecutor.DoStopCoroutine(plain);
             Frames(3, 0.1f);
             Assert.Equal("p0", trace[trace.Count - 1]);
+
+            // Stopping the queue's finished routine leaves the other routines running.
+            CoroutineExecutor.DoStartCoroutine(Steps(trace, "o", 1));
+            CoroutineExecutor.DoStopCoroutine(last);
+            Frames(2, 0.1f);
+            Assert.Equal("oend", trace[trace.Count - 1]);
         }
 
         static Camera NewCamera(string name)
@@ -172,6 +179,24 @@ namespace Game.Tests
             Assert.Equal(new[] { -1, -1 }, Graphics.blits.ConvertAll(x => x.pass));
             Assert.Same(target, Graphics.blits[1].dest);
             Assert.Equal(0, RenderTexture.liveTemporaryCount);
+        }
+
+        [Fact]
+        public void BlurThatFoundNoSupportLeavesTheSharedMaterialToTheOthers()
+        {
+            var cam = NewCamera("cam");
+            cam.gameObject.AddComponent<Blur>().blurIterations = 1;
+            SystemInfo.supportsImageEffects = false;
+            try
+            {
+                Assert.False(NewCamera("unsupported").gameObject.AddComponent<Blur>().enabled);
+            }
+            finally
+            {
+                SystemInfo.supportsImageEffects = true;
+            }
+            cam.Render();
+            Assert.Equal(new[] { -1, 0, 1, -1 }, Graphics.blits.ConvertAll(x => x.pass));
         }
 
         static (SeqframeAnim anim, Material mat) NewAnim(int u, int v, int total)
@@ -279,16 +304,17 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void UnityLoggerHandlerEnableFalseSilencesDebugAndTrueKeepsIt()
+        public void UnityLoggerHandlerEnableFalseSilencesDebugAndTrueRestoresIt()
         {
             UnityLoggerHandler.enable(true);
             Debug.Log("heard");
             UnityLoggerHandler.enable(false);
+            UnityLoggerHandler.enable(false);
             Debug.LogError("lost");
             Debug.LogException(new Exception("lost too"));
             UnityLoggerHandler.enable(true);
-            Debug.Log("still lost");
-            Assert.Equal(new[] { ("heard", LogType.Log) }, logs);
+            Debug.Log("heard again");
+            Assert.Equal(new[] { ("heard", LogType.Log), ("heard again", LogType.Log) }, logs);
         }
 
         [Fact]

@@ -61,6 +61,12 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ChineseSpellGivesGB2312Initials()
+        {
+            Assert.Equal("ZGabc", StringUtils.GetChineseSpell("中国abc"));
+        }
+
+        [Fact]
         public void ParseFallsBackToDefault()
         {
             Assert.Equal(3, StringUtils.Parse("x", 3));
@@ -327,6 +333,24 @@ namespace Game.Tests
             Assert.False(animator.playing.ContainsKey(0));
             root.PlayAnimations(run, 0);
             Assert.Equal("Run", animation.clipPlaying);
+        }
+
+        [Fact]
+        public void SetSpriteLoadsTheSpriteThenCallsBack()
+        {
+            EngineLoop.Reset();
+            UnityFS.ResourceManager.rootPath = AppContext.BaseDirectory;
+            const string path = "Assets/data/ui/uitest_atlas0.png";
+            var go = new GameObject("icon");
+            int calls = 0;
+            Assert.False(go.SetSprite(path, () => calls++));
+            var img = go.AddComponent<Image>();
+            Assert.True(img.SetSprite(path, () => calls++));
+            Assert.Null(img.sprite);
+            EngineLoop.Frame(0.02f);
+            Assert.Equal(1, calls);
+            Assert.Equal("uitest_atlas0", img.sprite.name);
+            Assert.Equal(1, img.sprite.texture.width);
         }
     }
 }

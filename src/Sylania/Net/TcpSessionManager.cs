@@ -38,18 +38,21 @@ namespace Sylania.Net
 		protected abstract StreamPacketizer createStreamPacketizer();
 
 		/// <summary>
-		/// Connects (blocking) and starts the receive thread.
+		/// Connects (blocking) and starts the receive thread. Each connection gets a fresh packetizer,
+		/// so the bytes of a frame cut off with the connection before are not put in front of its own.
 		/// </summary>
 		public void Connect(string host, int port)
 		{
 			Close();
+			OnInitialize();
+			StreamPacketizer connPacketizer = packetizer;
 			_client = new TcpClient();
 			_client.NoDelay = true;
 			_client.Connect(host, port);
-			_stream = _client.GetStream();
-			Thread thread = new Thread(receiveLoop);
+			NetworkStream stream = _stream = _client.GetStream();
+			Thread thread = new Thread(() => receiveLoop(stream, connPacketizer));
 			thread.IsBackground = true;
-			thread.Start(_stream);
+			thread.Start();
 		}
 
 		public void Close()
@@ -78,16 +81,15 @@ namespace Sylania.Net
 			}
 		}
 
-		void receiveLoop(object state)
+		void receiveLoop(NetworkStream stream, StreamPacketizer connPacketizer)
 		{
-			NetworkStream stream = (NetworkStream)state;
 			byte[] data = new byte[4096];
 			try
 			{
 				int n;
 				while ((n = stream.Read(data, 0, data.Length)) > 0)
 				{
-					packetizer.InputBytes(data, 0, n);
+					connPacketizer.InputBytes(data, 0, n);
 				}
 			}
 			catch (IOException)

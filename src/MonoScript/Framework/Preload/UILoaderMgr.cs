@@ -90,7 +90,17 @@ namespace MonoScript.Framework.Preload
 
         public void printDebugInfo()
         {
-
+            lock(this)
+            {
+                foreach (var weakRef in _dicLoaders.Values)
+                {
+                    UILoader uiLoader = weakRef.Target as UILoader;
+                    if (uiLoader != null)
+                    {
+                        uiLoader.printDebugInfo();
+                    }
+                }
+            }
         }
 
         

@@ -48,37 +48,55 @@ namespace MonoScript.xGame.Trie
 
         public bool init(string content)
         {
-            _content = content;
-            _tree = new TrieTree();
+            TrieTree tree = new TrieTree();
+            // The filter is not built again until the new tree is filled.
+            lock (this)
+            {
+                _created = false;
+                _content = content;
+                _tree = tree;
+            }
             // Building runs on a new thread, so init returns at once; its true does not mean the
             // tree is ready.
-            _initThread = new System.Threading.Thread(createTrieTree);
+            _initThread = new System.Threading.Thread(() => createTrieTree(tree, content));
             _initThread.Start();
             return true;
         }
 
         public void unInit()
         {
+            lock (this)
+            {
+                _created = false;
+                _content = null;
+                _tree = null;
+            }
         }
 
-        protected void createTrieTree()
+        protected void createTrieTree(TrieTree tree, string content)
         {
-            lock (_tree)
+            lock (tree)
             {
                 int cnt = 0;
                 // Words are split on ';'; an empty piece from a trailing or doubled ';' is still
                 // added and counted, e.g. "a;b;" counts 3.
-                string[] arrStr = _content.Split(';');
+                string[] arrStr = content.Split(';');
                 foreach (string s in arrStr)
                 {
                     cnt++;
-                    _tree.addWord(s);
+                    tree.addWord(s);
                 }
 
                 UnityEngine.Debug.LogWarningFormat("shitlist total {0} ", cnt);
                 // Set last, after every word is added, so filterWords uses the tree only once it
-                // is filled.
-                _created = true;
+                // is filled; a tree that a later init or unInit replaced is not used.
+                lock (this)
+                {
+                    if (tree == _tree)
+                    {
+                        _created = true;
+                    }
+                }
             }
         }
     }
