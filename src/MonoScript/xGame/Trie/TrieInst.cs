@@ -8,7 +8,6 @@ namespace MonoScript.xGame.Trie
     {
         private static TrieInst _inst;
 
-        protected string _content;
         protected TrieTree _tree;
         protected bool _created = false;
         protected System.Threading.Thread _initThread;
@@ -53,7 +52,6 @@ namespace MonoScript.xGame.Trie
             lock (this)
             {
                 _created = false;
-                _content = content;
                 _tree = tree;
             }
             // Building runs on a new thread, so init returns at once; its true does not mean the
@@ -68,7 +66,6 @@ namespace MonoScript.xGame.Trie
             lock (this)
             {
                 _created = false;
-                _content = null;
                 _tree = null;
             }
         }
