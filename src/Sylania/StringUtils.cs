@@ -195,9 +195,10 @@ namespace Sylania
 								// Example: "{0?x:y}" gives expText "0?x:y" with markers 1 and 3,
 								// so "x" when expr("0") is true, else "y".
 								string key = expText.Substring(0, expr1);
+								// A ':' before the '?' belongs to the key, so only one after it splits the values.
 								if (expr != null && expr(key))
 								{
-									if (expr2 != -1)
+									if (expr2 > expr1)
 									{
 										string value = expText.Substring(expr1 + 1, expr2 - expr1 - 1);
 										builder.Append(value);
@@ -208,7 +209,7 @@ namespace Sylania
 										builder.Append(value);
 									}
 								}
-								else if (expr2 != -1)
+								else if (expr2 > expr1)
 								{
 									string value = expText.Substring(expr2 + 1);
 									builder.Append(value);
