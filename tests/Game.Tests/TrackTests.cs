@@ -74,6 +74,10 @@ namespace Game.Tests
             Assert.True(Step(t, 1, 3, 0, 4));
             Assert.True(Step(t, 1, 6, 0, 8));
             Assert.False(Step(t, 1, 9, 0, 12));
+
+            t = new StraightTargetHoriTrack();
+            t.init(new Vec3(0, 2, 0), new Vec3(3, 0, 4), 5, 1, 3);
+            Assert.True(Step(t, 1, 3, 2, 4));
         }
 
         [Fact]
@@ -149,6 +153,7 @@ namespace Game.Tests
             t.setTargetPointArgs(new Vec3(4, 0, 0), 1);
             Assert.Equal(3, t.curVelocity.x, 9);
             Assert.Equal(2.5, t.curVelocity.y, 9); // 2.5 + 2.5*1 - 0.5*10*1 = 0 at the target
+            Assert.True(Step(t, 0.5, 2.5, 1.25, 0)); // the new flight time starts at the retarget
 
             t = new ParabolicTrack();
             t.init_4PeakPoint(EBoarderEvent.BorderEvt_Die, O, new Vec3(2, 10, 0), 2, -100, 100);

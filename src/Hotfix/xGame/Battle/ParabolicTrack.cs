@@ -155,6 +155,8 @@ namespace Hotfix.xGame.Battle
 
         public void setTargetPointArgs(Vec3 target, double flyTime)
         {
+            // The flight is solved anew from the current position, so its time starts again.
+            _flyElapsed = 0;
             _curVelocity = calcInitVelocity2Target(target, flyTime);
         }
 
@@ -178,6 +180,7 @@ namespace Hotfix.xGame.Battle
 
         public void setPeakPointArgs(Vec3 peakPoint, double flyTime)
         {
+            _flyElapsed = 0;
             _curVelocity = calcInitVelocity2Peak(peakPoint, flyTime);
         }
 

@@ -24,7 +24,8 @@ namespace Hotfix.xGame.Battle
         {
             _position = sourcePosition;
             _lifetime = lifetime;
-            // The target is flattened with Vec3.CloneXZ before the direction is taken.
+            // The target and the source are flattened with Vec3.CloneXZ before the direction is
+            // taken, so the projectile keeps its height.
             _targetPosition = Vec3.CloneXZ(targetPosition);
 
             var offsetX = 0;
@@ -33,7 +34,7 @@ namespace Hotfix.xGame.Battle
             _speedHori = speed;
             _radius = radius + Math.Abs(offsetX);
 
-            var needMovePosition = _targetPosition - _position;
+            var needMovePosition = _targetPosition - Vec3.CloneXZ(_position);
             var distance = needMovePosition.magnitude;
             // If the source is already on the target, _direction keeps its default value.
             if (distance > 0)
