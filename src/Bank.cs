@@ -100,6 +100,8 @@ public class WwiseMemObject
         }
         catch
         {
+            // A failed allocation reports size 0, so no bank is loaded from a bad pointer.
+            uSize = 0;
         }
         // The reported size is the data length, not the padded buffer length, so the engine reads
         // only the bank bytes.

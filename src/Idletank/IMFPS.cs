@@ -142,8 +142,8 @@ namespace Idletank
                 if (_dragging)
                 {
                     // onClick fires only when the pointer moved under 5 units and the press lasted
-                    // more than one second.
-                    if (_dragMove < 5.0f && Time.realtimeSinceStartup - _dragTime > 1)
+                    // less than one second.
+                    if (_dragMove < 5.0f && Time.realtimeSinceStartup - _dragTime < 1)
                     {
                         onClick();
                     }

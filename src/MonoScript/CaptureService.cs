@@ -30,7 +30,12 @@ namespace MonoScript
 		
 		private Blur GetBlur(Camera cam, float colorScale)
 		{
-			Blur blur = cam.GetComponent<Blur>() ?? cam.gameObject.AddComponent<Blur>();
+			// Unity's == catches the editor's fake-null for a missing component, which ?? misses.
+			Blur blur = cam.GetComponent<Blur>();
+			if (blur == null)
+			{
+				blur = cam.gameObject.AddComponent<Blur>();
+			}
 			blur.blurIterations = this.blurIterations;
 			blur.blurSize = this.blurSize;
 			blur.colorScale = colorScale;

@@ -19,6 +19,9 @@ namespace MonoScript
 
         protected override void LoadExternal()
         {
+            // A load still pending for an earlier url no longer reaches this loader.
+            if (_uAsset != null)
+                _uAsset.completed -= onTextureLoaded;
             if (url.StartsWith("/static/"))
             {
                 base.LoadExternal();

@@ -1,6 +1,8 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Threading;
 using Model;
 using MonoScript.Framework.Preload;
 using MonoScript.Framework.UIPackage;
@@ -65,16 +67,21 @@ namespace Game.Tests
                 + (UILoaderMgr.Instance.getLoader(Atlas)?.isLoaded() == true ? "T" : "");
             var states = new List<string> { state() };
             string atCallback = null;
+            var atLaterCallbacks = new List<string>();
             int calls = 0;
             root.preLoadFile(() => { calls++; atCallback = state(); });
             for (int i = 0; i < 100 && calls == 0; i++)
             {
                 EngineLoop.Frame(0.02f);
                 if (states[states.Count - 1] != state()) states.Add(state());
+                // Callers arriving while the dependencies load wait for them too.
+                if (calls == 0) root.preLoadFile(() => atLaterCallbacks.Add(state()));
             }
-            Assert.Equal(new[] { "", "R", "RD", "RDT" }, states);
+            Assert.Equal(new[] { "", "D", "RDT" }, states);
             Assert.Equal(1, calls);
             Assert.Equal("RDT", atCallback);
+            Assert.NotEmpty(atLaterCallbacks);
+            Assert.All(atLaterCallbacks, s => Assert.Equal("RDT", s));
             Assert.Same(dep, UILoaderMgr.Instance.getLoader("uitestdep"));
             Assert.NotNull(FairyGUI.UIPackage.GetByName("uitest"));
             Assert.NotNull(FairyGUI.UIPackage.GetByName("uitestdep"));
@@ -120,6 +127,41 @@ namespace Game.Tests
             Assert.NotNull(FairyGUI.UIPackage.GetByName("uitestdep"));
             pkg.dispose();
             Assert.Null(FairyGUI.UIPackage.GetByName("uitestdep"));
+        }
+
+        // Holds the finalizer thread until Open is set, so later finalizers wait behind it.
+        class FinalizerGate
+        {
+            public static readonly ManualResetEventSlim Entered = new ManualResetEventSlim(), Open = new ManualResetEventSlim();
+            ~FinalizerGate() { Entered.Set(); Open.Wait(); }
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void LoadAndDrop(string name)
+        {
+            var asset = LoadPkgAsset(name);
+            RunUntil(() => asset.assetRef.GetObject() != null);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        static void NewGate() => new FinalizerGate();
+
+        [Fact]
+        public void CollectedAssetLeavesTheNewerAssetOfItsPathAndItsPackage()
+        {
+            NewGate();
+            GC.Collect();
+            Assert.True(FinalizerGate.Entered.Wait(10000));
+            LoadAndDrop("uitestdep");
+            GC.Collect();
+            var asset = LoadPkgAsset("uitestdep");
+            RunUntil(() => asset.assetRef.GetObject() != null);
+            ActionHelper.addFairyUIPackage(Ui + "uitestdep");
+            FinalizerGate.Open.Set();
+            GC.WaitForPendingFinalizers();
+            EngineLoop.Frame(0.02f);
+            Assert.Same(asset, UIAssetMgr.Instance.getUIAsset(asset.assetPath, false));
+            Assert.NotNull(FairyGUI.UIPackage.GetByName("uitestdep"));
         }
 
         [Fact]

@@ -4,6 +4,8 @@ using System.Linq;
 using System.Net;
 using System.Net.Security;
 using System.Reflection;
+using System.Security.Cryptography;
+using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using com.unity3d.player;
 using MonoScript.sources.common.Other;
@@ -90,13 +92,21 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void CertificateCheck_RefusesNameMismatch()
+        public void CertificateCheck_RefusesNameMismatchAndUntrustedRoot()
         {
             PatchUpdateHelper.initVerCertificate();
             RemoteCertificateValidationCallback check = ServicePointManager.ServerCertificateValidationCallback;
             ServicePointManager.ServerCertificateValidationCallback = null;
             Assert.False(check(null, null, null, SslPolicyErrors.RemoteCertificateNameMismatch));
             Assert.True(check(null, null, null, SslPolicyErrors.None));
+
+            using var key = RSA.Create(2048);
+            using var selfSigned = new CertificateRequest("CN=127.0.0.1", key, HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1)
+                .CreateSelfSigned(DateTimeOffset.Now.AddDays(-1), DateTimeOffset.Now.AddDays(1));
+            using var chain = new X509Chain();
+            chain.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
+            Assert.False(chain.Build(selfSigned));
+            Assert.False(check(null, selfSigned, chain, SslPolicyErrors.RemoteCertificateChainErrors));
         }
 
         [Fact]

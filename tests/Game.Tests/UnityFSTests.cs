@@ -47,6 +47,13 @@ namespace Game.Tests
             Assert.Null(loader.texture);
             EngineLoop.Frame(0.02f);
             Assert.IsType<Texture2D>(loader.texture.nativeTexture);
+
+            // A reused loader: the load of its earlier url ends after the current one.
+            var reused = new TextureLoaderEx();
+            reused.url = "Assets/data/ui/none.png";
+            reused.url = Atlas;
+            EngineLoop.Frame(0.02f);
+            Assert.Same(loader.texture.nativeTexture, reused.texture?.nativeTexture);
         }
 
         [Fact]

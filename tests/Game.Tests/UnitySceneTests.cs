@@ -286,10 +286,10 @@ namespace Game.Tests
             Mouse(EventType.MouseDown, 200, 10);
             Mouse(EventType.MouseUp, 200, 10, 2f);
             Mouse(EventType.MouseDown, 20, 10);
-            Mouse(EventType.MouseUp, 21, 10, 0.5f);
+            Mouse(EventType.MouseUp, 21, 10, 1.5f);
             Assert.Equal(0, clicks);
             Mouse(EventType.MouseDown, 20, 10);
-            Mouse(EventType.MouseUp, 21, 10, 1.5f);
+            Mouse(EventType.MouseUp, 21, 10, 0.5f);
             Assert.Equal(1, clicks);
         }
 

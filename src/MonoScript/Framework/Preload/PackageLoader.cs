@@ -97,7 +97,7 @@ namespace MonoScript.Framework.Preload
 			{
 				Log.Info("加载完成UIPackage:" + url);
 				// Dependencies are known only after this package has loaded, so they are parsed
-				// inside the callback, before the base marks the package loaded and continues.
+				// inside the callback, before the base marks its own asset loaded and continues.
 				parseDependences();
 				base.preLoadSelf(callback);
 			});

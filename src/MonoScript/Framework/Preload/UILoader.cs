@@ -29,6 +29,11 @@ namespace MonoScript.Framework.Preload
 		{
 		}
 		private bool _dispose = false;
+		/// <summary>
+		/// Set once the loader's own asset is loaded, before its dependencies; a loader that depends
+		/// on this one back does not wait for it, so a circle still finishes.
+		/// </summary>
+		private bool _selfLoaded = false;
 		private System.Action _delaycallback = null;
 		~UILoader()
 		{
@@ -100,14 +105,14 @@ namespace MonoScript.Framework.Preload
 			if (_lstNeedLoad.Count > 0)
 			{
 				UILoader subLoader = null;
-				// Moves dependencies into _lstLoads, skipping ones already loaded, until one is
-				// found that still needs loading.
+				// Moves dependencies into _lstLoads, skipping ones whose own asset is already loaded,
+				// until one is found that still needs loading.
 				while (_lstNeedLoad.Count > 0)
 				{
 					UILoader loader = _lstNeedLoad[0];
 					_lstNeedLoad.RemoveAt(0);
 					_lstLoads.Add(loader);
-					if (!loader.isLoaded())
+					if (!loader._selfLoaded)
 					{
 						subLoader = loader;
 						break;
@@ -131,7 +136,9 @@ namespace MonoScript.Framework.Preload
 
 		protected virtual void preLoadSelf(System.Action callback)
 		{
-			_loadState = ELoadState.ELS_Loaded;
+			// The loader counts as loaded only in finishedPreLoad, so callers arriving while the
+			// dependencies load are queued.
+			_selfLoaded = true;
 			callback?.Invoke(); ;
 		}
 

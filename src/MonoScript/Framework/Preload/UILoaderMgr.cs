@@ -84,7 +84,12 @@ namespace MonoScript.Framework.Preload
             }
             lock(this)
             {
-                _dicLoaders.Remove(loader.pkgName);
+                // A newer loader registered under the same name stays.
+                WeakReference weakRef;
+                if (_dicLoaders.TryGetValue(loader.pkgName, out weakRef) && (!weakRef.IsAlive || weakRef.Target == loader))
+                {
+                    _dicLoaders.Remove(loader.pkgName);
+                }
             }
         }
 

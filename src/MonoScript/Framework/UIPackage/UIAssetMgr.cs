@@ -50,7 +50,11 @@ namespace MonoScript.Framework.UIPackage
             //在主线程中释放对象
             JobScheduler.DispatchMain(delegate
             {
-                innerDispose();
+                // A newer asset loaded under the same path still uses the package.
+                if (UIAssetMgr.Instance.getUIAsset(assetPath, false) == null)
+                {
+                    innerDispose();
+                }
             });
         }
 
@@ -197,8 +201,12 @@ namespace MonoScript.Framework.UIPackage
             lock(this)
             {
                 // Keyed by assetPath, which loadUIAsset sets; an asset whose path was never set is
-                // not found.
-                _dicAssets.Remove(asset.assetPath);
+                // not found. A newer asset cached under the same path stays.
+                WeakReference weakRef;
+                if (_dicAssets.TryGetValue(asset.assetPath, out weakRef) && (!weakRef.IsAlive || weakRef.Target == asset))
+                {
+                    _dicAssets.Remove(asset.assetPath);
+                }
             }
         }
 
