@@ -75,12 +75,12 @@ public class SDKInterface : MonoBehaviour
 	{
 		if (!string.IsNullOrEmpty(json))
 		{
-			NetInfo oaidInfo = JsonUtility.FromJson<NetInfo>(json);
+			NetInfo netInfo = JsonUtility.FromJson<NetInfo>(json);
 			// Updates only the current appInfo; a later onGetAppinfo replaces the object and its
 			// network_type.
-			if (oaidInfo != null && EvvorioSDKConfig.appInfo != null)
+			if (netInfo != null && EvvorioSDKConfig.appInfo != null)
 			{
-				EvvorioSDKConfig.appInfo.network_type = oaidInfo.network_type;
+				EvvorioSDKConfig.appInfo.network_type = netInfo.network_type;
 			}
 		}
 	}

@@ -42,10 +42,10 @@ namespace MonoScript
             if (isDisposed)
                 return;
 
-            Texture tt = uAsset.GetObject() as Texture;
+            Texture texture = uAsset.GetObject() as Texture;
             // An invalid asset reports failure instead of wrapping a texture.
             if (uAsset.isValid)
-                onExternalLoadSuccess(new NTexture(tt));
+                onExternalLoadSuccess(new NTexture(texture));
             else
                 onExternalLoadFailed();
         }

@@ -542,9 +542,9 @@ namespace Sylania
 		/// 格式化字符串
 		/// </summary>
 		/// <param name="str">"{}-{}_{}"</param>
-		/// <param name="agrs">1,2,3</param>
+		/// <param name="args">1,2,3</param>
 		/// <returns>"1-2_3"</returns>
-		public static string strParamsFormat(string str, params object[] agrs)
+		public static string strParamsFormat(string str, params object[] args)
 		{
 			// Matches braces holding no space or brace, "{}" included. Each match takes the next
 			// argument in order whatever its name. Matches beyond the arguments log an error and
@@ -554,9 +554,9 @@ namespace Sylania
 			System.Text.RegularExpressions.Regex regex = new System.Text.RegularExpressions.Regex(regularStr);
 			//使用MatchEvaluator获取匹配的子串  
 			return regex.Replace(str, m => {
-				if (idx < agrs.Length)
+				if (idx < args.Length)
 				{
-					return agrs[idx++] + "";
+					return args[idx++] + "";
 				}
 				else
 				{

@@ -11,7 +11,7 @@ namespace MonoScript.ChatNetwork
     {
 
 		public const int ChatHeadSize = 2;
-		private int readProtolState = 0;//0:读取协议头;1:第二次读取协议头;2:数据开始读取
+		private int readProtocolState = 0;//0:读取协议头;1:第二次读取协议头;2:数据开始读取
 		private bool _hasSyn = false;
 		private int _synSeq = 0;
 
@@ -27,7 +27,7 @@ namespace MonoScript.ChatNetwork
 				if (_buffer == null)
 				{
 					_buffer = ByteBufferPooledAllocator.Default.Alloc(PacketSizeMax);
-					readProtolState = 0;
+					readProtocolState = 0;
 					_hasSyn = false;
 				}
 
@@ -59,7 +59,7 @@ namespace MonoScript.ChatNetwork
 						{
 							_length = 1 + 4;
 						}
-						readProtolState = 1;
+						readProtocolState = 1;
 						int lenLeftSize = size - count;
 						offset = offset + count;
 
@@ -77,7 +77,7 @@ namespace MonoScript.ChatNetwork
 
 						return 0;
                     }
-                    if (readProtolState == 1)
+                    if (readProtocolState == 1)
                     {
 						_buffer.WriteBytes(data, offset, count);
 
@@ -86,7 +86,7 @@ namespace MonoScript.ChatNetwork
 							_synSeq = _buffer.ReadInt32();
 						}
 
-						sbyte zipType =_buffer.ReadSByte();
+						sbyte cmdID =_buffer.ReadSByte();
 
 						int srcLength = _buffer.ReadInt32();
 						// Rejects non-positive lengths and bodies that would not fit in the
@@ -98,12 +98,12 @@ namespace MonoScript.ChatNetwork
 						int lenLeftSize = size - count;
 						offset = offset + count;
 						_length = srcLength;
-						readProtolState = 2;
+						readProtocolState = 2;
 						
 						return InputBytes(data, offset, lenLeftSize);
 
 					}
-                    else if(readProtolState == 2)
+                    else if(readProtocolState == 2)
                     {
 						// The reader is rewound so the completed packet can be read from the start
 						// of the buffer.

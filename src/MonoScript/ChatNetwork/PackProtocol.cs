@@ -36,9 +36,9 @@ namespace MonoScript.ChatNetwork
             return (byte)(bs & (FIRST_BYTE_MASK_ENCRYPT ^ MASK));
         }
 
-        public static bool decodeCompress(sbyte version)
+        public static bool decodeCompress(sbyte maskByte)
         {
-            return ((FIRST_BYTE_MASK_COMPRESS & version) == 0) ? false : true;
+            return ((FIRST_BYTE_MASK_COMPRESS & maskByte) == 0) ? false : true;
         }
 
         public static byte encodeCompress(byte bs, bool isCompress)
@@ -64,9 +64,9 @@ namespace MonoScript.ChatNetwork
             return (byte)(bs & (FIRST_BYTE_MASK_HAS_SYNSEQ ^ MASK));
         }
 
-        public static bool decode4ByteLength(sbyte version)
+        public static bool decode4ByteLength(sbyte maskByte)
         {
-            return ((FIRST_BYTE_MASK_4_BYTE_LENGTH & version) == 0) ? false : true;
+            return ((FIRST_BYTE_MASK_4_BYTE_LENGTH & maskByte) == 0) ? false : true;
         }
 
         public static byte encode4ByteLength(byte bs, bool is4ByteLength)

@@ -43,15 +43,15 @@ namespace Hotfix.xGame.Battle
             double disVert = this._speedVert * dt;
             bool end = false;
             this._speedVert += this._gravity * dt;
-            XMath.Vec3 p04 = this._position + this._direction * disHori;
-            p04.y = this._position.y + disVert;
+            XMath.Vec3 newposition = this._position + this._direction * disHori;
+            newposition.y = this._position.y + disVert;
             // Ends only while descending at or below ground, and snaps to y=0.
-            if (this._speedVert <= 0.0 && p04.y <= 0.0)
+            if (this._speedVert <= 0.0 && newposition.y <= 0.0)
             {
-                p04.y = 0.0;
+                newposition.y = 0.0;
                 end = true;
             }
-            this._position = p04;
+            this._position = newposition;
             return !end;
         }
     }

@@ -28,8 +28,8 @@ namespace Hotfix.xGame.Battle
         {
             this._lifetime -= dt;
             double disHori = this._speedHori * dt;
-            XMath.Vec3 p04 = this._position + this._direction.normalized * disHori;
-            this._position = p04;
+            XMath.Vec3 newposition = this._position + this._direction.normalized * disHori;
+            this._position = newposition;
             // When the outward leg ends, action fires once, the timer refills and x is mirrored. z
             // keeps its sign.
             if (this._lifetime <= 0)

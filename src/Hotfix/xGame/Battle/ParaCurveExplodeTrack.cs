@@ -15,7 +15,7 @@ namespace Hotfix.xGame.Battle
         private int _repeating;
         private int _repeats;
         private double _interval;
-        private double _elpased;
+        private double _elapsed;
         private Vec3 _point;
         private Vec3 _start;
         private double _x;
@@ -43,7 +43,7 @@ namespace Hotfix.xGame.Battle
             _repeating = repeat;
             _repeats = repeat;
             _interval = interval;
-            _elpased = 0;
+            _elapsed = 0;
 
             _point = point;
 
@@ -63,14 +63,14 @@ namespace Hotfix.xGame.Battle
         {
             if (_reached)
             {
-                _elpased += dt;
+                _elapsed += dt;
 
                 // The loop catches up on several intervals in one long frame. repeat must be at
                 // least 1, or _repeating never hits zero.
-                while (_elpased >= _interval)
+                while (_elapsed >= _interval)
                 {
                     int curTimes = _repeating--;
-                    _elpased -= _interval;
+                    _elapsed -= _interval;
 
                     // Passes true only for the first application.
                     _onApply(curTimes == _repeats);

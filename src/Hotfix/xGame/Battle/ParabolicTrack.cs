@@ -20,7 +20,7 @@ namespace Hotfix.xGame.Battle
         protected Vec3 _initVelocity;
         protected double _gravity;
         protected Vec3 _curVelocity;
-        protected Vec3 _curPostion;
+        protected Vec3 _curPosition;
         protected Vec3 _sourcePt;
         protected double _borderL;
         protected double _borderR;
@@ -49,7 +49,7 @@ namespace Hotfix.xGame.Battle
         
 		 public Vec3 position{
 			 get{
-				 return _curPostion;
+				 return _curPosition;
 			 }
 		 }
 
@@ -73,7 +73,7 @@ namespace Hotfix.xGame.Battle
 
 		 public Vec3 currentPosition{
 			 get{
-				 return _curPostion;
+				 return _curPosition;
 			 }
 			 private set{
 				 
@@ -123,7 +123,7 @@ namespace Hotfix.xGame.Battle
             _initVelocity = velocity;
             _curVelocity = _initVelocity;
 
-            _curPostion = source;
+            _curPosition = source;
             _sourcePt = source;
 
             _flyElapsed = 0;
@@ -143,7 +143,7 @@ namespace Hotfix.xGame.Battle
 
             _gravity = gravity;
 
-            _curPostion = source;
+            _curPosition = source;
             _sourcePt = source;
 
             _flyElapsed = 0;
@@ -169,7 +169,7 @@ namespace Hotfix.xGame.Battle
             _type = EParabolicType.Parab_PeakPoint;
 
             _borderEvt = borderEvt;
-            _curPostion = source;
+            _curPosition = source;
             _sourcePt = source;
 
             _flyElapsed = 0;
@@ -193,7 +193,7 @@ namespace Hotfix.xGame.Battle
             _type = EParabolicType.Parab_PeakAndTargetPoint;
 
             _borderEvt = borderEvt;
-            _curPostion = source;
+            _curPosition = source;
             _sourcePt = source;
 
             _curVelocity = calcInitVelocity2TargetWithPeak(peakY, target, flyTime);
@@ -208,7 +208,7 @@ namespace Hotfix.xGame.Battle
         }
 
         private void init(EParabolicType parabType, EBoarderEvent borderEvt, double gravity, Vec3 initVel,
-        Vec3 sourcPt, Vec3 targetPt, Vec3 peakPt, double flyTime, double LeftBorder, double RightBorder)
+        Vec3 sourcePt, Vec3 targetPt, Vec3 peakPt, double flyTime, double LeftBorder, double RightBorder)
         {
             _type = parabType;
 
@@ -220,8 +220,8 @@ namespace Hotfix.xGame.Battle
 
             _flyElapsed = 0;
 
-            _curPostion = sourcPt;
-            _sourcePt = sourcPt;
+            _curPosition = sourcePt;
+            _sourcePt = sourcePt;
 
             if (parabType == EParabolicType.Parab_PeakPoint)
             {
@@ -255,7 +255,7 @@ namespace Hotfix.xGame.Battle
 
             if (_type == EParabolicType.Parab_InitVelocity )
             {
-                if ((_curPostion.y <= 0) && (_curVelocity.y < 0))
+                if ((_curPosition.y <= 0) && (_curVelocity.y < 0))
                     return false;
             }
             else
@@ -267,7 +267,7 @@ namespace Hotfix.xGame.Battle
                 }
                 else
                 {
-                    if ((_curPostion.y <= 0) && (_curVelocity.y < 0))
+                    if ((_curPosition.y <= 0) && (_curVelocity.y < 0))
                         return false;
                 }
             }
@@ -281,9 +281,9 @@ namespace Hotfix.xGame.Battle
                 
                 {
                     _curVelocity.y = _curVelocity.y - dt * _gravity;
-                    _curPostion = _curPostion + (_curVelocity * dt);
+                    _curPosition = _curPosition + (_curVelocity * dt);
 
-                    if (_curPostion.y <= 0)
+                    if (_curPosition.y <= 0)
                     {
                         return false;
                     }
@@ -294,15 +294,15 @@ namespace Hotfix.xGame.Battle
                 // Velocity is updated before position, so each step moves with the speed at the
                 // end of the step.
                 _curVelocity.y = _curVelocity.y - dt * _gravity;
-                _curPostion = _curPostion + (_curVelocity * dt);
+                _curPosition = _curPosition + (_curVelocity * dt);
 
                 // 触碰边界
-                if (_curPostion.x <= _borderL)
+                if (_curPosition.x <= _borderL)
                 {
                     onHitBorder(_borderL);
                 }
 
-                if (_curPostion.x >= _borderR)
+                if (_curPosition.x >= _borderR)
                 {
                     onHitBorder(_borderR);
                 }
@@ -318,7 +318,7 @@ namespace Hotfix.xGame.Battle
         protected void onHitBorder(double border)
         {
             _hitBorder = true;
-            _curPostion.x = border;
+            _curPosition.x = border;
 
             if (_borderEvt == EBoarderEvent.BorderEvt_Drop)
             {
@@ -343,7 +343,7 @@ namespace Hotfix.xGame.Battle
         protected Vec3 calcInitVelocity2Peak(Vec3 peakPt, double flyTime)
         {            
             _flyTime = flyTime;
-            Vec3 Vv = peakPt - _curPostion;
+            Vec3 Vv = peakPt - _curPosition;
             this._initVelocity.x = Vv.x / flyTime;
             _initVelocity.z = Vv.z / flyTime;
             _initVelocity.y = 2 * Vv.y / flyTime;
@@ -360,18 +360,18 @@ namespace Hotfix.xGame.Battle
         protected Vec3 calcInitVelocity2Target(Vec3 targetPt, double flyTime)
         {
             _flyTime = flyTime;
-            Vec3 deltaPos = targetPt - _curPostion;
+            Vec3 deltaPos = targetPt - _curPosition;
             _initVelocity.x = deltaPos.x / flyTime;
             _initVelocity.z = deltaPos.z / flyTime;
 
-            double h0 = _curPostion.y;
+            double h0 = _curPosition.y;
             double h1 = targetPt.y;
             double t = (h1 - h0) / _gravity / flyTime + 0.5 * flyTime;      // (tend-t) = Vv/G   
             // A negative apex time means the apex would come before launch, so the shot starts
             // moving downward.
             if (t < 0)
             {
-                _initVelocity.y = Math.Abs(targetPt.y - _curPostion.y) / flyTime - 0.5f * _gravity * flyTime;
+                _initVelocity.y = Math.Abs(targetPt.y - _curPosition.y) / flyTime - 0.5f * _gravity * flyTime;
                 _initVelocity.y = -Math.Abs(_initVelocity.y);
             }else
             {

@@ -16,7 +16,7 @@ namespace Assets.sources.Game.Dialogs
         public GComponent btnAffirm;
 
         private string _record;
-        private Action _affrimCallBack;
+        private Action _affirmCallBack;
 
         public void init()
         {
@@ -42,9 +42,9 @@ namespace Assets.sources.Game.Dialogs
                     _record = string.Empty;
 
                 if (paramDict.ContainsKey("affirmCallback"))
-                    _affrimCallBack = (Action)paramDict["affirmCallback"];
+                    _affirmCallBack = (Action)paramDict["affirmCallback"];
                 else
-                    _affrimCallBack = null;
+                    _affirmCallBack = null;
             }
 
             initView();
@@ -97,8 +97,8 @@ namespace Assets.sources.Game.Dialogs
         /// </summary>
         private void onAffirm()
         {
-            if (_affrimCallBack != null)
-                _affrimCallBack();
+            if (_affirmCallBack != null)
+                _affirmCallBack();
 
             hide(true);
         }
