@@ -69,7 +69,7 @@ public class WwiseMemObject
         try
         {
             ms_pinnedArray = System.Runtime.InteropServices.GCHandle.Alloc(data, System.Runtime.InteropServices.GCHandleType.Pinned);
-            ms_pInMemoryBankPtr = ms_pinnedArray.AddrOfPinnedObject(); ;
+            ms_pInMemoryBankPtr = ms_pinnedArray.AddrOfPinnedObject();
             uSize = (uint)data.Length;
             if ((ms_pInMemoryBankPtr.ToInt64() & AK_BANK_PLATFORM_DATA_ALIGNMENT_MASK) != 0)
             {

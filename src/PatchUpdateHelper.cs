@@ -167,8 +167,7 @@ public class PatchUpdateHelper
         {
             if (cb != null)
             {
-                string url = defUpdateUrl;
-                cb(1, url, audit);
+                cb(1, defUpdateUrl, audit);
             }
         }
     }

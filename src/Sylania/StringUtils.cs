@@ -67,8 +67,8 @@ namespace Sylania
 			byte[] arrCN = _gb2312.GetBytes(cnChar);
 			if (arrCN.Length > 1)
 			{
-				int area = (short)arrCN[0];
-				int pos = (short)arrCN[1];
+				int area = arrCN[0];
+				int pos = arrCN[1];
 				// The first two bytes form one big-endian number, e.g. bytes 0x12 and 0x34 give
 				// 0x1234 = 4660.
 				int code = (area << 8) + pos;

@@ -56,9 +56,7 @@ namespace MonoScript.ChatNetwork
 
                 // msg must not be null; its length is written as-is, with no compression or
                 // encryption applied here despite the flags.
-                int lenLoc = msg.Length;
-
-				buf.WriteInt32(lenLoc);
+				buf.WriteInt32(msg.Length);
 				buf.WriteBytes(msg);
 				Send(buf);
 			}

@@ -25,7 +25,7 @@ namespace MonoScript.ChatNetwork
         /// Clearing a flag uses the mask XOR the flag, which also clears the top bit; for
         /// compression that gives 0x3F.
         /// </summary>
-        public static byte MASK = Convert.ToByte(0X7f);
+        public static byte MASK = 0x7F;
 
 
         public static byte encodeEncrypt(byte bs, bool isEncrypt)

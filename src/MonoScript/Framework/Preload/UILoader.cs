@@ -52,11 +52,8 @@ namespace MonoScript.Framework.Preload
 				return;
 			}
 			_dispose = true;
-			int nRef = _lstNeedLoad.Count;
 			_lstNeedLoad.Clear();
-			nRef = _lstLoads.Count;
 			_lstLoads.Clear();
-			nRef = _lstAssets.Count;
 			_lstAssets.Clear();
 		}
 
@@ -139,7 +136,7 @@ namespace MonoScript.Framework.Preload
 			// The loader counts as loaded only in finishedPreLoad, so callers arriving while the
 			// dependencies load are queued.
 			_selfLoaded = true;
-			callback?.Invoke(); ;
+			callback?.Invoke();
 		}
 
 		protected void addLoader(UILoader loader)
@@ -158,7 +155,7 @@ namespace MonoScript.Framework.Preload
 			}
 			_delaycallback = null;
 
-			callback?.Invoke(); ;
+			callback?.Invoke();
 		}
 
         public string pkgName
@@ -175,8 +172,6 @@ namespace MonoScript.Framework.Preload
 
 		public virtual void printDebugInfo()
         {
-			int len = _lstLoads.Count;
-
 			List<UILoader> lists = new System.Collections.Generic.List<UILoader>();
 			string debugInfo = string.Empty;
 			bool bError = checkCircularError(lists,ref debugInfo);

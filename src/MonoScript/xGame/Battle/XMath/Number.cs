@@ -8,12 +8,12 @@ namespace MonoScript.xGame.Battle.XMath
         /// <summary>
         /// 浮点数最大值
         /// </summary>
-        public static readonly double maxValue = 1.7976931348623157E+308d;
+        public static readonly double maxValue = double.MaxValue;
 
         /// <summary>
         /// 浮点数最小值
         /// </summary>
-        public static readonly double minValue = -1.7976931348623157E+308d;
+        public static readonly double minValue = double.MinValue;
 
         /// <summary>
         /// This value lies far below the accuracy of most double results, so Approximately acts
